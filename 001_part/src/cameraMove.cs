@@ -4,6 +4,11 @@ using UnityEngine;
 [Serializable]
 public partial class cameraMove : MonoBehaviour
 {
+    public float rSpeed;
+    public float mSpeed;
+    private float X;
+    private float Y;
+
     public cameraMove()
     {
         this.rSpeed = 3f;

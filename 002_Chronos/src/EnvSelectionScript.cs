@@ -305,6 +305,8 @@ public class EnvSelectionScript : MonoBehaviour {
 		// Environment 1 is selectable whether or not its flag is set.
 		if (temp == 1 || currentBus == 1) {
 			PlayerPrefs.SetInt ("SelectedEnv", currentBus);
+			// The bus route's VehicalManager shows the bus chosen here.
+			PlayerPrefs.SetInt ("SelectedBus", currentBus);
 
 			if (PlayerPrefs.GetInt ("SelectedEnv") == 1) {
 				Application.LoadLevel ("demo");

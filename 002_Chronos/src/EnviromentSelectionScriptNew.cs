@@ -110,17 +110,19 @@ public class EnviromentSelectionScriptNew : MonoBehaviour
     {
         if (currentEnv == 1)
         {
+            HideAllBuses();
+            Env3.SetActive(true);
         }
         else if (currentEnv == 2)
         {
             HideAllBuses();
-            Env2.SetActive(true);
+            Env1.SetActive(true);
             HideAllInfo();
         }
         else if (currentEnv == 3)
         {
             HideAllBuses();
-            Env3.SetActive(true);
+            Env2.SetActive(true);
             HideAllInfo();
         }
 
@@ -151,19 +153,19 @@ public class EnviromentSelectionScriptNew : MonoBehaviour
         if (currentEnv == 1)
         {
             HideAllBuses();
-            Env1.SetActive(true);
+            Env2.SetActive(true);
             HideAllInfo();
         }
         else if (currentEnv == 2)
         {
             HideAllBuses();
-            Env2.SetActive(true);
+            Env3.SetActive(true);
             HideAllInfo();
         }
         else if (currentEnv == 3)
         {
             HideAllBuses();
-            Env3.SetActive(true);
+            Env1.SetActive(true);
             HideAllInfo();
         }
         // Wraps around: 3 goes to 1, otherwise steps up by one.

@@ -68,7 +68,7 @@ public class GamePlayScript : MonoBehaviour
 		GameFailDialog.SetActive (false);
 		pauseDialogue.SetActive (false);
 		
-		// Traffic is disabled until the game starts; it is expected to be re-enabled elsewhere.
+		// Traffic is disabled until the game starts; ObjectiveOkButtonClicked enables it.
 		FindObjectOfType<TrafficGenerator>().enabled=false;
 		
 		timetext.text = totalTime + string.Empty;
@@ -88,6 +88,17 @@ public class GamePlayScript : MonoBehaviour
 			}
 		}
 		
+	}
+	
+	/// <summary>
+	/// The objective dialog's OK button starts the level.
+	/// </summary>
+	public void ObjectiveOkButtonClicked ()
+	{
+		objectiveDialogue.SetActive (false);
+		isGameStarted = true;
+		ShowGameButtons ();
+		FindObjectOfType<TrafficGenerator>().enabled=true;
 	}
 	
 	string ToMinuteSeconds (float time)
