@@ -31,6 +31,8 @@ public static class Scenes
 	static void MainMenu()
 	{
 		Add<MainMenuScript>(Go("MainMenu"));
+		Add<GameConstant>(Go("GameConstant"));
+		Add<MyInputHandlerScript>(Go("InputHandler"));
 		Add<FLYING>(Go("Camera", z: -10), f =>
 		{
 			f.mainscene = Go("mainscene", y: 1, z: -10).transform;
