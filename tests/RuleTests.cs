@@ -58,6 +58,7 @@ public class RuleTests : Game
 
 		Do("click EnvSelection FreeModeButtonClicked");
 		Assert.Equal("FreeMode", Scene);
+		Assert.True(Shown("Bus2"));
 		Play("BusSelection");
 		Do("click EnvSelection CheckPointsModeButtonClicked");
 		Assert.Equal("LevelSelection", Scene);

@@ -109,6 +109,7 @@ public class EnvSelectionScript : MonoBehaviour {
 	public void FreeModeButtonClicked ()
 	{
 		GameObject.Find ("Loading").GetComponent<Image> ().enabled = true;
+		PlayerPrefs.SetInt ("SelectedBus", currentBus);
 
 		Application.LoadLevel ("FreeMode");
 	
