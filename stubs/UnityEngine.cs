@@ -175,7 +175,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public class SerializeField : Attribute { }
 
-	public enum KeyCode { None, A, D, F, S, W, Escape }
+	public enum KeyCode { A, D, F, S, W, Escape }
 
 	public static class Time
 	{

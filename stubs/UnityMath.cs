@@ -18,7 +18,6 @@ namespace UnityEngine
 		internal Vector3(Num.Vector3 v) : this(v.X, v.Y, v.Z) { }
 		internal Num.Vector3 N => new Num.Vector3(x, y, z);
 
-		public static Vector3 zero => new Vector3(0, 0, 0);
 		public static Vector3 right => new Vector3(1, 0, 0);
 		public static Vector3 left => new Vector3(-1, 0, 0);
 		public static Vector3 up => new Vector3(0, 1, 0);
