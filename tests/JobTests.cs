@@ -46,6 +46,11 @@ public class JobTests : Game
 	{
 		Play("EnvSelectNew", ("UserCash", 2500));
 		Do("click EnvSelection RightButtonClicked");
+		Assert.False(Shown("Env1"));
+		Do("click EnvSelection LeftButtonClicked");
+		Assert.True(Shown("Env1"));
+		Assert.False(Shown("Env2"));
+		Do("click EnvSelection RightButtonClicked");
 		Assert.True(Shown("Env2"));
 		Assert.Equal("2000 XPs", Text("BusPrice"));
 		Assert.Contains("not paid", Do("click EnvSelection unlockAllButtonClicked"));

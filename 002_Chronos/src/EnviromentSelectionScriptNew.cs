@@ -139,11 +139,9 @@ public class EnviromentSelectionScriptNew : MonoBehaviour
         BusStatus(currentEnv);
     }
 
-    /// <summary>
-    /// Env1 is left as is; only Env2 and Env3 are toggled here.
-    /// </summary>
     void HideAllBuses()
     {
+        Env1.SetActive(false);
         Env2.SetActive(false);
         Env3.SetActive(false);
     }
