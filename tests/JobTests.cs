@@ -133,6 +133,9 @@ public class JobTests : Game
 		Assert.Equal(1600, Pref("UserCash"));
 		Assert.Equal("1500", Text("Reward"));
 		Assert.Equal(3, Pref("totalLevels"));
+		new GameObject("Tire") { tag = "Pop Tire" }.AddComponent<BoxCollider>();
+		Do("hit Tire Finish");
+		Assert.False(ImageOn("FailImage"));
 		Do("wait 2");
 		Assert.True(Shown("WaitImage"));
 		Assert.Contains("AdMob: interstitial shows", Do("wait 2"));

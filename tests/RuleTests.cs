@@ -194,6 +194,10 @@ public class RuleTests : Game
 		Assert.True(ImageOn("FailImage"));
 		Assert.Contains("AdMob: interstitial shows", Do("wait 4"));
 		Assert.Equal(2, Pref("AdCallCV"));
+		Play("TrafficRacer");
+		new GameObject("Tire") { tag = "Pop Tire" }.AddComponent<BoxCollider>();
+		Do("hit Tire Finish", "hit Tire Finish", "wait 4.5");
+		Assert.Equal(3, Pref("AdCallCV"));
 	}
 
 	[Fact]

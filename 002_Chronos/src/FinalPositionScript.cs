@@ -38,11 +38,13 @@ public class FinalPositionScript : MonoBehaviour {
 			Invoke("destroyplayer",1.5f);
 		
 			iscomp=false;
+			isfail=false;
 		}
 		else if(isfail && col.gameObject.tag == "Pop Tire")
 		{
 			FindObjectOfType <GamePlayScript>().ShowGameOver();
 			Invoke("destroyplayer",1.5f);
+			isfail=false;
 		}
 	}
 	void destroyplayer()
