@@ -53,6 +53,8 @@ public class RuleTests : Game
 		Do("click Camera LeftBtnmoveclick", "wait 1");
 		Assert.Equal(4, FlyCam.away);
 		Assert.Equal(32, Obj("Camera").transform.position.x, 0);
+		// Faces Marker4, which lies back along x and below.
+		Assert.True(Obj("Camera").transform.forward.x < 0 && Obj("Camera").transform.forward.y < 0);
 		Do("click Camera RightBtnmoveclick");
 		Assert.Equal(1, FlyCam.away);
 
