@@ -19,7 +19,7 @@ public class RuleTests : Game
 		Assert.Contains("OpenURL https://play.google.com/store/apps/details", Do("click MainMenu likeItClicked"));
 		Assert.False(Shown("RateUsDialogue"));
 		Play("MainMenu");
-		Assert.Equal(3, Pref("ShowRateDialog"));
+		Assert.Equal(2, Pref("ShowRateDialog"));
 		Assert.False(Shown("RateUsDialogue"));
 		Assert.Contains("OpenURL https://play.google.com/store/apps/developer", Do("click MainMenu MoreButtonClicked"));
 		Do("key Escape", "click MainMenu yesButtonCliekd");

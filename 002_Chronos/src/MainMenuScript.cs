@@ -17,7 +17,7 @@ public class MainMenuScript : MonoBehaviour
 
 		// Counts main-menu visits starting from 1. The rate dialog appears on every third visit
 		// until the player has rated.
-		int temp = PlayerPrefs.GetInt ("ShowRateDialog", 1);
+		int temp = PlayerPrefs.GetInt ("ShowRateDialog", 0);
 		int temp2 = PlayerPrefs.GetInt ("AlreadyRated");
 		temp++;
 		PlayerPrefs.SetInt ("ShowRateDialog", temp);
