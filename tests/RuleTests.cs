@@ -69,7 +69,7 @@ public class RuleTests : Game
 	[Fact]
 	public void StorePurchaseUnlocksAllVideoPaysOnlyWhenFinishedAndBackShowsAnAd()
 	{
-		StoreEvents.OnItemPurchased = delegate { };
+		Play("EnvSelectNew");
 		Play("EnvSelectNew", ("UserCash", 100));
 		Do("click EnvSelection LeftButtonClicked");
 		Assert.True(Shown("Env3"));

@@ -23,6 +23,12 @@ public class EnviromentSelectionScriptNew : MonoBehaviour
         StoreEvents.OnItemPurchased += onItemPurchased;
     }
 
+    private void OnDestroy()
+    {
+        StoreEvents.OnSoomlaStoreInitialized -= onSoomlaStoreInitialized;
+        StoreEvents.OnItemPurchased -= onItemPurchased;
+    }
+
 
     // Use this for initialization
     void Start()
