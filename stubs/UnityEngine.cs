@@ -259,10 +259,9 @@ namespace UnityEngine
 				else if (line.StartsWith("m_GameObject: ")) transforms.Add((id, reference, "0"));
 				else if (line.StartsWith("m_Father: ")) transforms[^1] = (id, transforms[^1].gameObject, reference);
 			}
-			var made = transforms.ToDictionary(t => t.id, t => new GameObject(names[t.gameObject]) { asset = true });
+			var made = transforms.ToDictionary(t => t.id, t => new GameObject(names[t.gameObject]));
 			foreach (var t in transforms.Where(t => t.father != "0")) made[t.id].transform.parent = made[t.father].transform;
-			Engine.objects.RemoveAll(o => o.asset);
-			return made[transforms.First(t => t.father == "0").id];
+			return Engine.MakeAsset(made[transforms.First(t => t.father == "0").id]);
 		}
 	}
 }
