@@ -301,7 +301,7 @@ public class EnvSelectionScript : MonoBehaviour {
 
 	public void SelectButtonClicked ()
 	{
-		int temp = PlayerPrefs.GetInt ("Env" + (currentBus) + "Status1");
+		int temp = PlayerPrefs.GetInt ("Env" + currentBus + "Status1");
 
 		// Environment 1 is selectable whether or not its flag is set.
 		if (temp == 1 || currentBus == 1) {

@@ -8,7 +8,7 @@ public class MainMenuScript : MonoBehaviour
 	void Awake(){
 		// Instantiates the menu canvas from Resources in Awake, so Start can Find its dialogs
 		// before they are hidden.
-		GameObject MainMenuCanvas = (GameObject)Instantiate(Resources.Load("MenuIndus", typeof (GameObject)));
+		Instantiate(Resources.Load("MenuIndus", typeof (GameObject)));
 
 	}
 	void Start ()

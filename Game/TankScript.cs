@@ -65,7 +65,7 @@ public class TankScript : MonoBehaviour
 		
 	}
 	public void MissileButtonClicked(){
-		Object missileshoot = Instantiate (missile, MissileSpawnPoint.transform.position, missile.transform.rotation);
+		Instantiate (missile, MissileSpawnPoint.transform.position, missile.transform.rotation);
 	}
 	
 	void  OnTriggerEnter (Collider other){
@@ -88,7 +88,7 @@ public class TankScript : MonoBehaviour
 			// counts as 0.
 			int.TryParse (CoinText.text, out coins);
 			coins = coins + CoinValue;
-			print(("coin = " + other.gameObject.name));
+			print("coin = " + other.gameObject.name);
 			CoinText.text = coins.ToString();
 			// LevelCoins is overwritten with the displayed total, not added to.
 			PlayerPrefs.SetInt("LevelCoins", coins);
